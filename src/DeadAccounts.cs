@@ -55,7 +55,7 @@ namespace DeadAccounts {
             {
                 for(int j = 0; j < m.Groups.Count; ++j)
                 {
-                    fileExpDate[j] = m.Groups[j].Value;
+                    fileExpDate[i] = m.Groups[j].Value;
                 }
                 ++i;
             }
