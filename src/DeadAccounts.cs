@@ -48,7 +48,7 @@ namespace DeadAccounts {
         {
             string[] fileExpDate = new string[2];
 
-            Regex MonthYears = new Regex(@"\d.");
+            Regex MonthYears = new Regex(@"\d+");
             MatchCollection Months = MonthYears.Matches(dateFromFile);
             int i = 0;
             foreach (Match m in Months)

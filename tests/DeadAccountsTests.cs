@@ -37,7 +37,7 @@ namespace DeadAccounts.Tests
         [Fact]
         public void GetMonthAndYearGivesMonthThenYear()
         {
-            Assert.Equal(new[] { "05", "23" }, OperationsWithFiles.getMonthAndYear("0523"));
+            Assert.Equal(new[] { "5", "2023" }, OperationsWithFiles.getMonthAndYear("5/2023"));
         }
     }
 }
